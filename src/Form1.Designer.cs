@@ -313,7 +313,7 @@ namespace moverator
             this.checkBoxLatinSmall.Name = "checkBoxLatinSmall";
             this.checkBoxLatinSmall.Size = new System.Drawing.Size(160, 17);
             this.checkBoxLatinSmall.TabIndex = 17;
-            this.checkBoxLatinSmall.Text = "abcdefghijklmnopqrstuywxyz";
+            this.checkBoxLatinSmall.Text = "abcdefghijklmnopqrstuvwxyz";
             this.checkBoxLatinSmall.UseVisualStyleBackColor = true;
             // 
             // checkBoxLatinBig
@@ -323,7 +323,7 @@ namespace moverator
             this.checkBoxLatinBig.Name = "checkBoxLatinBig";
             this.checkBoxLatinBig.Size = new System.Drawing.Size(214, 17);
             this.checkBoxLatinBig.TabIndex = 18;
-            this.checkBoxLatinBig.Text = "ABCDEFGHIJKLMNOPQRSTUYWXYZ";
+            this.checkBoxLatinBig.Text = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
             this.checkBoxLatinBig.UseVisualStyleBackColor = true;
             // 
             // checkBoxPunction
