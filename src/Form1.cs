@@ -171,14 +171,17 @@ namespace moverator
                 f.WriteLine(PasswordGeneration(len));
                 //Обозначаем прогресс в строке
                 //Округляем float!
-                progressBar1.Value = Convert.ToInt16(((float)(i) / (float)(count) * 100));
+                // Controls are changed on the form's thread through Invoke. Under Mono, changes
+                // from this thread break the progress bar's painting and leave a message box that
+                // can't be closed.
+                Invoke(new Action(() => progressBar1.Value = Convert.ToInt16(((float)(i) / (float)(count) * 100))));
             }
             //Все записали? Закрываем!
             f.Close();
             //Устанавливаем 100%
-            progressBar1.Value = 100;
+            Invoke(new Action(() => progressBar1.Value = 100));
             //Спросить пользователя, желает ли он открыть файл?
-            if (MessageBox.Show("Файл сгенерирован в каталоге программы. Хотите открыть его?", "Генерация файла с паролями", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+            if ((DialogResult)Invoke(new Func<DialogResult>(() => MessageBox.Show("Файл сгенерирован в каталоге программы. Хотите открыть его?", "Генерация файла с паролями", MessageBoxButtons.YesNo, MessageBoxIcon.Question))) == System.Windows.Forms.DialogResult.Yes)
             {
                 //Открываем файл
                 System.Diagnostics.Process.Start(saveFileDialog1.FileName);
