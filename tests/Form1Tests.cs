@@ -157,8 +157,8 @@ public class Form1Tests : IDisposable
         string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
         Field<SaveFileDialog>(form, "saveFileDialog1").FileName = file;
         ((NumericUpDown)form.Controls["numericUpDownLength"]).Value = 12;
-        ((NumericUpDown)form.Controls["numericUpDownCountToFile"]).Value = 5;
-        var count = form.Controls["numericUpDownCountToFile"];
+        var count = (NumericUpDown)form.Controls["numericUpDownCountToFile"];
+        count.Value = 5;
 
         Answer(() => Press(count, '\r'), false);
         Assert.Null(Field<Thread>(form, "thread"));
