@@ -100,8 +100,8 @@ namespace moverator
             {
                 //Выводим причину блокировки
                 MessageBox.Show("Алфавит пуст! Выберите хотя бы 1 набор", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // An empty result is shown in the text box or written to the file as an empty
-                // line.
+                // An empty result is shown in the text box. buttonCreateFile_Click calls this
+                // first, so no file is written from an empty alphabet.
                 return "";
             }
             //Дальше цикл do, в котором мы накладываем регулярки через if,
@@ -372,8 +372,9 @@ namespace moverator
             // Проверка еще запущеного кода
             if (thread == null)
             {
-                // Nothing starts if the user cancels the dialog.
-                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                // Nothing starts if the alphabet is empty, which PasswordGeneration reports on this
+                // thread, or if the user cancels the dialog.
+                if (PasswordGeneration(1) != "" && saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     Control.CheckForIllegalCrossThreadCalls = false;
                     // thread stays non-null while Passfile runs. buttonCreateFile_Click and

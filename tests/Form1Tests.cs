@@ -164,6 +164,12 @@ public class Form1Tests : IDisposable
         Assert.Null(Field<Thread>(form, "thread"));
         Assert.False(File.Exists(file));
 
+        Tick(form);
+        Assert.StartsWith("Ошибка:", Answer(() => Press(count, '\r'), true).Single());
+        Assert.Null(Field<Thread>(form, "thread"));
+        Assert.False(File.Exists(file));
+        Tick(form, "checkBoxDigits");
+
         var shown = Answer(() => Press(count, '\r'), true, false);
         Assert.StartsWith("Генерация файла с паролями:", shown[1]);
         Assert.Null(Field<Thread>(form, "thread"));
