@@ -161,23 +161,37 @@ namespace moverator
             int len = (int)numericUpDownLength.Value;
             int count = (int)numericUpDownCountToFile.Value;
 
-            // File.Create overwrites a file that already has this name.
-            StreamWriter f = new StreamWriter(File.Create(saveFileDialog1.FileName));
-            
-            // For count = 3 the progress goes 0, 33, 67 and is then set to 100 after the loop.
-            // i/count stays below 1, so the value inside the loop never reaches 100.
-            for (int i = 0; i < count; i++)
+            StreamWriter f;
+            try
             {
-                f.WriteLine(PasswordGeneration(len));
-                //Обозначаем прогресс в строке
-                //Округляем float!
-                // Controls are changed on the form's thread through Invoke. Under Mono, changes
-                // from this thread break the progress bar's painting and leave a message box that
-                // can't be closed.
-                Invoke(new Action(() => progressBar1.Value = Convert.ToInt16(((float)(i) / (float)(count) * 100))));
+                // File.Create overwrites a file that already has this name.
+                f = new StreamWriter(File.Create(saveFileDialog1.FileName));
             }
-            //Все записали? Закрываем!
-            f.Close();
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                Invoke(new Action(() => MessageBox.Show("Программа не может создать файл паролей. Возможно отсутствуют права на запись в выбранный каталог.", "Ошибка доступа", MessageBoxButtons.OK, MessageBoxIcon.Warning)));
+                thread = null;
+                return;
+            }
+            // using closes the file, with the lines written so far, also when closing the form
+            // aborts this thread.
+            using (f)
+            {
+                // For count = 3 the progress goes 0, 33, 67 and is then set to 100 after the loop.
+                // i/count stays below 1, so the value inside the loop never reaches 100.
+                for (int i = 0; i < count; i++)
+                {
+                    f.WriteLine(PasswordGeneration(len));
+                    //Обозначаем прогресс в строке
+                    //Округляем float!
+                    // Controls are changed on the form's thread through Invoke. Under Mono, changes
+                    // from this thread break the progress bar's painting and leave a message box that
+                    // can't be closed.
+                    Invoke(new Action(() => progressBar1.Value = Convert.ToInt16(((float)(i) / (float)(count) * 100))));
+                }
+                //Все записали? Закрываем!
+                f.Close();
+            }
             //Устанавливаем 100%
             Invoke(new Action(() => progressBar1.Value = 100));
             //Спросить пользователя, желает ли он открыть файл?

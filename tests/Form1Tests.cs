@@ -170,6 +170,11 @@ public class Form1Tests : IDisposable
         Assert.False(File.Exists(file));
         Tick(form, "checkBoxDigits");
 
+        Field<SaveFileDialog>(form, "saveFileDialog1").FileName = Path.Combine(file, "нет.txt");
+        Assert.StartsWith("Ошибка доступа:", Answer(() => Press(count, '\r'), true, true)[1]);
+        Assert.Null(Field<Thread>(form, "thread"));
+        Field<SaveFileDialog>(form, "saveFileDialog1").FileName = file;
+
         var shown = Answer(() => Press(count, '\r'), true, false);
         Assert.StartsWith("Генерация файла с паролями:", shown[1]);
         Assert.Null(Field<Thread>(form, "thread"));
