@@ -288,7 +288,7 @@ namespace moverator
             this.saveFileDialog1.AutoUpgradeEnabled = false;
             this.saveFileDialog1.DefaultExt = "txt";
             this.saveFileDialog1.FileName = "moverator_file";
-            this.saveFileDialog1.Filter = "Текстовые файлы (*.txt)|";
+            this.saveFileDialog1.Filter = "Текстовые файлы (*.txt)|*.txt";
             this.saveFileDialog1.InitialDirectory = "D:\\";
             this.saveFileDialog1.Title = "Сохранить файл с паролями";
             // 
