@@ -107,7 +107,7 @@ namespace moverator
             this.label4 = new System.Windows.Forms.Label();
             this.numericUpDownCountToFile = new System.Windows.Forms.NumericUpDown();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
-            this.button4 = new System.Windows.Forms.Button();
+            this.buttonAbout = new System.Windows.Forms.Button();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.textBoxCustom = new System.Windows.Forms.TextBox();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
@@ -185,7 +185,7 @@ namespace moverator
             0,
             0,
             0});
-            this.numericUpDownLength.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numericUpDown1_KeyPress);
+            this.numericUpDownLength.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numericUpDownLength_KeyPress);
             // 
             // label3
             // 
@@ -247,7 +247,7 @@ namespace moverator
             0,
             0,
             0});
-            this.numericUpDownCountToFile.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numericUpDown2_KeyPress);
+            this.numericUpDownCountToFile.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numericUpDownCountToFile_KeyPress);
             // 
             // toolTip1
             // 
@@ -255,16 +255,16 @@ namespace moverator
             this.toolTip1.InitialDelay = 100;
             this.toolTip1.ReshowDelay = 100;
             // 
-            // button4
+            // buttonAbout
             // 
-            this.button4.Location = new System.Drawing.Point(488, 9);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(20, 20);
-            this.button4.TabIndex = 13;
-            this.button4.Text = "?";
-            this.toolTip1.SetToolTip(this.button4, "О программе");
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.buttonAbout.Location = new System.Drawing.Point(488, 9);
+            this.buttonAbout.Name = "buttonAbout";
+            this.buttonAbout.Size = new System.Drawing.Size(20, 20);
+            this.buttonAbout.TabIndex = 13;
+            this.buttonAbout.Text = "?";
+            this.toolTip1.SetToolTip(this.buttonAbout, "О программе");
+            this.buttonAbout.UseVisualStyleBackColor = true;
+            this.buttonAbout.Click += new System.EventHandler(this.buttonAbout_Click);
             // 
             // progressBar1
             // 
@@ -380,7 +380,7 @@ namespace moverator
             this.Controls.Add(this.checkBoxLatinSmall);
             this.Controls.Add(this.checkBoxDigits);
             this.Controls.Add(this.progressBar1);
-            this.Controls.Add(this.button4);
+            this.Controls.Add(this.buttonAbout);
             this.Controls.Add(this.buttonCreateFile);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.numericUpDownCountToFile);
@@ -422,7 +422,7 @@ namespace moverator
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.NumericUpDown numericUpDownCountToFile;
         private System.Windows.Forms.ToolTip toolTip1;
-        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button buttonAbout;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
         private System.Windows.Forms.ProgressBar progressBar1;
         private System.Windows.Forms.CheckBox checkBoxDigits;

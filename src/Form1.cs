@@ -404,19 +404,19 @@ namespace moverator
 
         }
         //Кнопка «О программе»
-        private void button4_Click(object sender, EventArgs e)
+        private void buttonAbout_Click(object sender, EventArgs e)
         {
             new AboutBox1().ShowDialog();
         }
         //По Enter в поле количества паролей создаем файл
-        private void numericUpDown2_KeyPress(object sender, KeyPressEventArgs e)
+        private void numericUpDownCountToFile_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Key code 13 is Enter.
             if (e.KeyChar == 13)
                 buttonCreateFile.PerformClick();
         }
         //По Enter в поле длины генерируем пароль
-        private void numericUpDown1_KeyPress(object sender, KeyPressEventArgs e)
+        private void numericUpDownLength_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
                 buttonGenerate.PerformClick();

@@ -236,7 +236,7 @@ public class Form1Tests : IDisposable
     public void QuestionButtonShowsAboutBox()
     {
         var form = Start();
-        var shown = Answer(((Button)form.Controls["button4"]).PerformClick, true);
+        var shown = Answer(((Button)form.Controls["buttonAbout"]).PerformClick, true);
         Assert.Contains("Moverator 3.0", shown.Single());
         Assert.StartsWith("О программе:", shown.Single());
     }
