@@ -411,14 +411,13 @@ namespace moverator
         //По Enter в поле количества паролей создаем файл
         private void numericUpDownCountToFile_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Key code 13 is Enter.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 buttonCreateFile.PerformClick();
         }
         //По Enter в поле длины генерируем пароль
         private void numericUpDownLength_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 buttonGenerate.PerformClick();
         }
 
