@@ -122,7 +122,7 @@ namespace moverator
                 // len comes from numericUpDownLength, which is limited to 1..65535.
                 for (int i = 0; i < len; i++)
                 {
-                    password += sm[RandomIndex(sm.Length)].ToString();
+                    password += sm[RandomIndex(sm.Length)];
                 }
                 //Digits check
                 if (checkBoxDigits.Checked && !new Regex(@"\d").Match(password).Success)
@@ -187,7 +187,7 @@ namespace moverator
                     // Controls are changed on the form's thread through Invoke. Under Mono, changes
                     // from this thread break the progress bar's painting and leave a message box that
                     // can't be closed.
-                    Invoke(new Action(() => progressBar1.Value = Convert.ToInt16(((float)(i) / (float)(count) * 100))));
+                    Invoke(new Action(() => progressBar1.Value = Convert.ToInt16((float)i / count * 100)));
                 }
                 //Все записали? Закрываем!
                 f.Close();
