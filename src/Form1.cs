@@ -52,51 +52,51 @@ namespace moverator
         {
             // Each copy of a character adds a slot, so repeats are drawn more often. With only the
             // custom set "aloha", 'a' comes up with chance 2/5.
-            string sm = "";
+            string alphabet = "";
             //Если выбрано CheckBox цифры   
             if (checkBoxDigits.Checked)
             {
                 //Невидимо аппенд строки с цифрами 0-9
-                sm += checkBoxDigits.Text;
+                alphabet += checkBoxDigits.Text;
             }
             //Если выбрано CheckBox латинских строчных
             if (checkBoxLatinSmall.Checked)
             {
                 //Невидимо аппенд строки с латинской строчной азбукой
-                sm += checkBoxLatinSmall.Text;
+                alphabet += checkBoxLatinSmall.Text;
             }
             //Если выбрано CheckBox латинских прописных
             if (checkBoxLatinBig.Checked)
             {
                 //Невидимо аппенд строки с латинской большой азбукой
-                sm += checkBoxLatinBig.Text;
+                alphabet += checkBoxLatinBig.Text;
             }
             //Если выбрано CheckBox кастомных
             if (checkBoxCustom.Checked)
             {
                 //Невидимо аппенд строки с кастомным алфавитом
-                sm += textBoxCustom.Text;
+                alphabet += textBoxCustom.Text;
             }
             //Если выбрано CheckBox символов
             if (checkBoxPunction.Checked)
             {
                 //Невидимо аппенд строки с символами
-                sm += checkBoxPunction.Text;
+                alphabet += checkBoxPunction.Text;
             }
             //Если выбрано CheckBox строчной кирилицы
             if (checkBoxCyrillicSmall.Checked)
             {
                 //Тоже невидимо аппенд строки с кирилицей
-                sm += checkBoxCyrillicSmall.Text;
+                alphabet += checkBoxCyrillicSmall.Text;
             }
             //Если выбрано CheckBox прописной кирилицы
             if (checkBoxCyrillicBig.Checked)
             {
                 //И так строку с кирилицей, но другой
-                sm += checkBoxCyrillicBig.Text;
+                alphabet += checkBoxCyrillicBig.Text;
             }
             //Если алфавит пуст
-            if (sm.Length == 0)
+            if (alphabet.Length == 0)
             {
                 //Выводим причину блокировки
                 MessageBox.Show("Алфавит пуст! Выберите хотя бы 1 набор", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -122,7 +122,7 @@ namespace moverator
                 // len comes from numericUpDownLength, which is limited to 1..65535.
                 for (int i = 0; i < len; i++)
                 {
-                    password += sm[RandomIndex(sm.Length)];
+                    password += alphabet[RandomIndex(alphabet.Length)];
                 }
                 //Digits check
                 if (checkBoxDigits.Checked && !new Regex(@"\d").Match(password).Success)
@@ -215,12 +215,12 @@ namespace moverator
             try
             {
                 //Запускаем сериализатор XML для структуры ProgramSettings
-                System.Xml.Serialization.XmlSerializer f1 = new System.Xml.Serialization.XmlSerializer(typeof(ProgramSettings));
+                System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(ProgramSettings));
                 //Читаем файл настроек из каталога программы
                 using (StreamReader f = new StreamReader(Application.StartupPath + "\\moverator.cfg"))
                 {
                     //Декларация структуры, получение данных из файла.
-                    ProgramSettings _savedSettings = (ProgramSettings)f1.Deserialize(f);
+                    ProgramSettings _savedSettings = (ProgramSettings)serializer.Deserialize(f);
                     //LengthValue
                     numericUpDownLength.Value = _savedSettings.numericUpDownLengthValue;
                     //CountToFileValue
